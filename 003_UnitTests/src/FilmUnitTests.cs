@@ -1,7 +1,8 @@
-using System.Collections.Generic;
+using System.Linq;
 using NUnit.Framework;
 using Domain.Entities;
 using FilmsRUsOnline.Controllers;
+using FilmsRUsOnline.Models;
 
 namespace UnitTests
 {
@@ -25,9 +26,8 @@ namespace UnitTests
             controllerUnderTest.PageSize = 3;
             // Act
             var viewResult = controllerUnderTest.List(2);
-            // The cast assumes List passes its page as an IList<Film>; any other model type fails
-            // here with an InvalidCastException.
-            var result = (IList<Film>)viewResult.ViewData.Model;
+            // List passes its page's films in a FilmsViewModel.
+            var result = ((FilmsViewModel)viewResult.ViewData.Model).Films.ToList();
             // Assert
             result.Count.AssertEqual(2);
             // Five films at three per page leave page 2 holding the fourth and fifth, so order

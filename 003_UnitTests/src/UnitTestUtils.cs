@@ -9,8 +9,7 @@ namespace UnitTests
     {
         public static void AssertEqual<T>(this T value, T expected)
         {
-            // Arguments are swapped, so a failure message labels the actual value as expected.
-            Assert.AreEqual(value, expected);
+            Assert.AreEqual(expected, value);
         }
 
         public static IFilmsRepository MockFilmsRepository(params Film[] films)

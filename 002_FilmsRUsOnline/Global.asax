@@ -1,0 +1,1 @@
+<%@ Application Inherits="FilmsRUsOnline.MvcApplication" Language="C#" %>

@@ -1,0 +1,17 @@
+#!/bin/bash
+# Starts the project's own PostgreSQL 15 cluster on 127.0.0.1:5433 and loads 001_Domain/Films.sql
+# into its database filmsrus. Safe to run again: it reloads the sample films.
+set -e
+cd "$(dirname "$0")"
+bin=/usr/lib/postgresql/15/bin
+data=/tmp/filmsrus-pg
+[ -x $bin/initdb ] || { apt-get update -qq; DEBIAN_FRONTEND=noninteractive apt-get install -y -qq postgresql-15; }
+if [ ! -d $data ]; then
+    install -d -o postgres $data
+    su postgres -c "$bin/initdb -D $data -A trust -U postgres" > /dev/null
+fi
+su postgres -c "$bin/pg_ctl status -D $data" > /dev/null ||
+    su postgres -c "$bin/pg_ctl start -w -D $data -l $data/log -o '-h 127.0.0.1 -p 5433 -k /tmp'"
+psql="env PGOPTIONS=--client-min-messages=warning psql -q -h 127.0.0.1 -p 5433 -U postgres"
+$psql -tc "SELECT 1 FROM pg_database WHERE datname = 'filmsrus'" | grep -q 1 || $psql -c "CREATE DATABASE filmsrus"
+$psql -d filmsrus -v ON_ERROR_STOP=1 -f 001_Domain/Films.sql
