@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using NUnit.Framework;
 using Domain.Entities;
@@ -34,6 +35,33 @@ namespace UnitTests
             // must follow insertion order.
             result[0].Title.AssertEqual("Apollo 13");
             result[1].Title.AssertEqual("Dr. No");
+        }
+
+        [Test]
+        public void Film_RequestGenre_ListsAndCountsOnlyThatGenre()
+        {
+            var controllerUnderTest = new FilmsController(UnitTestUtils.MockFilmsRepository(
+                new Film { Title = "Airplane", Genre = "Comedy" },
+                new Film { Title = "Apollo 13", Genre = "Entertainment" },
+                new Film { Title = "Jaws", Genre = "Thriller" },
+                new Film { Title = "Dr. No", Genre = "Entertainment" }));
+            controllerUnderTest.PageSize = 1;
+            var model = (FilmsViewModel)controllerUnderTest.List(2, "Entertainment").ViewData.Model;
+            model.Films.Single().Title.AssertEqual("Dr. No");
+            model.PaginationInfo.NumItems.AssertEqual(2);
+            model.PaginationInfo.CurrPage.AssertEqual(2);
+            model.CurrentGenre.AssertEqual("Entertainment");
+        }
+
+        [Test]
+        public void Navigation_DisplayMenu_ListsGenresAndMarksTheCurrentOne()
+        {
+            var controllerUnderTest = new NavigationController(UnitTestUtils.MockFilmsRepository(
+                new Film { Genre = "Thriller" }, new Film { Genre = "Comedy" }, new Film { Genre = "Thriller" }));
+            var links = (IList<NavigationLink>)controllerUnderTest.DisplayMenu("Thriller").ViewData.Model;
+            string.Join(",", links.Select(x => x.Text + (x.IsSelected ? "*" : ""))).AssertEqual("Home,Comedy,Thriller*");
+            links[2].RouteValues["genre"].AssertEqual("Thriller");
+            links[2].RouteValues["page"].AssertEqual(1);
         }
     }
 }

@@ -12,15 +12,15 @@ namespace Domain.Repositories
         public IList<Film> Films { get { return dummyFilms; } }
         /// <summary>
         /// Static, so every instance shares the same Film objects, and changes through one are seen
-        /// by all. None sets FilmID, so all three share ID 0.
+        /// by all.
         /// </summary>
         private static IList<Film> dummyFilms = new List<Film>
         {
-            new Film { Title = "Airplane", Blurb = "Classic spoof airline disaster movie", 
+            new Film { FilmID = 1, Title = "Airplane", Blurb = "Classic spoof airline disaster movie", 
                 Genre = "Comedy", RentalPrice = 1.50M },
-            new Film { Title = "Jaws", Blurb = "Shark-fest film that spooked a generation", 
+            new Film { FilmID = 2, Title = "Jaws", Blurb = "Shark-fest film that spooked a generation", 
                 Genre = "Thriller", RentalPrice = 1.99M },
-            new Film { Title = "Love Actually", Blurb = "Feel-good family entertainment", 
+            new Film { FilmID = 3, Title = "Love Actually", Blurb = "Feel-good family entertainment", 
                 Genre = "RomCom", RentalPrice = 2.99M}
         };
 

@@ -21,8 +21,7 @@ namespace FilmsRUsOnline.Controllers
         public RedirectToRouteResult AddToOrder(Order order, int filmID, string returnUrl)
         {
             Film film = filmsRepository.Films.FirstOrDefault(x => x.FilmID == filmID);
-                // FirstOrDefault returns null for an unknown filmID, and that null is passed
-                // straight to AddItem.
+            if (film != null)
                 order.AddItem(film, 1);
 
             //Redirect user to the 'Film order cart' page
@@ -31,11 +30,11 @@ namespace FilmsRUsOnline.Controllers
         //Method to remove selecte film from the 'Film Order Cart' from Shopping Cart View
         public RedirectToRouteResult RemoveFromOrder(Order order, int filmID, string returnUrl)
         {
-            // An unknown filmID yields null here as well, which RemoveItem receives.
             Film film = filmsRepository.Films.FirstOrDefault(x => x.FilmID == filmID);
 
             //Remove the selected film from the 'film order' cart
-            order.RemoveItem(film);
+            if (film != null)
+                order.RemoveItem(film);
             //Redirect user to the 'Film order cart' page
             return RedirectToAction("Index", new { returnUrl });
         }

@@ -1,11 +1,15 @@
 #!/bin/bash
-# Starts the project's own PostgreSQL 15 cluster on 127.0.0.1:5433 and loads 001_Domain/Films.sql
-# into its database filmsrus. Safe to run again: it reloads the sample films.
+# Installs the Debian packages that the project needs, starts its own PostgreSQL 15 cluster on
+# 127.0.0.1:5433 and loads 001_Domain/Films.sql into its database filmsrus. Safe to run again: it
+# reloads the sample films.
 set -e
 cd "$(dirname "$0")"
 bin=/usr/lib/postgresql/15/bin
 data=/tmp/filmsrus-pg
-[ -x $bin/initdb ] || { apt-get update -qq; DEBIAN_FRONTEND=noninteractive apt-get install -y -qq postgresql-15; }
+packages="mono-runtime mono-devel mono-fastcgi-server4 nginx-light libmono-system-web-mvc3.0-cil
+    libmono-system-web-razor2.0-cil libmono-system-web-webpages2.0-cil libmono-system-web-webpages-razor2.0-cil
+    libmono-microsoft-web-infrastructure1.0-cil postgresql-15"
+dpkg -s $packages > /dev/null 2>&1 || { apt-get update -qq; DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $packages > /dev/null; }
 if [ ! -d $data ]; then
     install -d -o postgres $data
     su postgres -c "$bin/initdb -D $data -A trust -U postgres" > /dev/null
