@@ -12,7 +12,7 @@ namespace UnitTests
     {
         private static readonly Film airplane = new Film { FilmID = 1, Title = "Airplane", RentalPrice = 1.50m };
         private static readonly Film jaws = new Film { FilmID = 2, Title = "Jaws", RentalPrice = 1.99m };
-        private OrderController controllerUnderTest = new OrderController(UnitTestUtils.MockFilmsRepository(airplane, jaws));
+        private readonly OrderController controllerUnderTest = new OrderController(UnitTestUtils.MockFilmsRepository(airplane, jaws));
 
         private static string Lines(Order order)
         {
