@@ -7,6 +7,6 @@ bash setup.sh
 dotnet build 002_FilmsRUsOnline
 pkill -f fastcgi-mono-server4 && sleep 1 || true
 nohup fastcgi-mono-server4 /applications=/:"$PWD/002_FilmsRUsOnline" /socket=tcp:127.0.0.1:9000 > /tmp/filmsrus-fastcgi.log 2>&1 &
-nginx -c "$PWD/nginx.conf" -s reload 2> /dev/null || nginx -c "$PWD/nginx.conf"
+curl -s -o /dev/null http://127.0.0.1:8080/ || nginx -c "$PWD/nginx.conf"
 for i in $(seq 60); do curl -sf -o /dev/null http://127.0.0.1:8080/ && break; sleep 1; done
 echo "FilmsRUs Online: http://127.0.0.1:8080/"
