@@ -1,6 +1,6 @@
 #!/bin/bash
 # Installs the Debian packages that the project needs, starts its own PostgreSQL 15 cluster on
-# 127.0.0.1:5433 and loads 001_Domain/Films.sql into its database filmsrus. Safe to run again: it
+# 127.0.0.1:5433 and loads Domain/Films.sql into its database filmsrus. Safe to run again: it
 # reloads the sample films.
 set -e
 cd "$(dirname "$0")"
@@ -21,4 +21,4 @@ if ! $bin/pg_isready -q -h 127.0.0.1 -p 5433; then
 fi
 psql="env PGOPTIONS=--client-min-messages=warning psql -q -h 127.0.0.1 -p 5433 -U postgres"
 $psql -tc "SELECT 1 FROM pg_database WHERE datname = 'filmsrus'" | grep -q 1 || $psql -c "CREATE DATABASE filmsrus"
-$psql -d filmsrus -v ON_ERROR_STOP=1 -f 001_Domain/Films.sql
+$psql -d filmsrus -v ON_ERROR_STOP=1 -f Domain/Films.sql

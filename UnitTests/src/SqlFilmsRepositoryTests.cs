@@ -10,7 +10,7 @@ namespace UnitTests
         [Test]
         public void SqlFilmsRepository_Films_ReadsFilmsFromDatabase()
         {
-            // Reads the sample films of 001_Domain/Films.sql, loaded by setup.sh.
+            // Reads the sample films of Domain/Films.sql, loaded by setup.sh.
             var films = new SqlFilmsRepository("name=FilmsRUs").Films.OrderBy(x => x.FilmID).ToList();
             films.Select(x => x.Title).ToArray().AssertEqual(
                 new[] { "Airplane", "Jaws", "Love Actually", "Apollo 13", "Dr. No" });
